@@ -321,6 +321,11 @@ namespace InsertImageToCell
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup group1;
         internal Microsoft.Office.Tools.Ribbon.RibbonCheckBox checkBox_Merage;
         internal Microsoft.Office.Tools.Ribbon.RibbonLabel label_InVisible_Space;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonMatrix;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonOblique;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton button_Matrix;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton button_ReadMergeArea;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton button_MergeTest;
     }
 
     partial class ThisRibbonCollection
