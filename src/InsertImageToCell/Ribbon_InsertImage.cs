@@ -131,12 +131,13 @@ namespace InsertImageToCell
                     for (int h_i = 0; h_i < _matrixSize_Horizontal; h_i++)
                     {
 
-                        // File order runs down each column before moving across. With a 3x3 grid,
-                        // row 1 of column 2 takes 1 + 2*3 = 7, the eighth file.
+                        // File order runs across each row before moving down. With a 3x3 grid,
+                        // row 1 of column 2 takes 2 + 1*3 = 5, the sixth file. Slots past the last
+                        // file stay empty.
                         int target_index = v_i+(h_i*_matrixSize_Vertical);
-                        if(target_index > fileNames.Count)
+                        if(target_index >= fileNames.Count)
                         {
-                            return;
+                            continue;
                         }
 
                         int width = 0;
@@ -186,7 +187,7 @@ namespace InsertImageToCell
                 for (int i = 0; i < max_size; i++)
                 {
                     int target_index = i;
-                    if (target_index > fileNames.Count)
+                    if (target_index >= fileNames.Count)
                     {
                         return;
                     }
@@ -324,9 +325,9 @@ namespace InsertImageToCell
                     // Index order matches the in-cell matrix: v_i + h_i * the vertical count. With
                     // 3x3, v_i = 2 and h_i = 1 give 5.
                     int target_index = v_i + (h_i * _matrixSize_Vertical_Mat);
-                    if (target_index > fileNames.Count)
+                    if (target_index >= fileNames.Count)
                     {
-                        return;
+                        continue;
                     }
 
                     int width = 0;
