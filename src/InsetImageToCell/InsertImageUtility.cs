@@ -10,12 +10,13 @@ namespace InsetImageToCell
     {
         /// <summary>
         /// The first pattern is unanchored, so any text containing a digit, 'x' and a digit passes,
-        /// such as "a3x4b"; the grouped pattern then reads up to two digits on each side.
+        /// such as "a3x4b"; the grouped pattern then reads one or two ASCII digits on each side
+        /// and fails when either side has more.
         /// </summary>
         const string matchSize_DigXDig = @"(\d)x(\d)";
-        const string matchSize_Dig_1 = @"^(\d){1}$";
-        const string matchSize_Dig_2 = @"^(\d){2}$";
-        const string matchSize_DigXDig_group = @"(?<dig1>\d{1,2})x(?<dig2>\d{1,2})";
+        const string matchSize_Dig_1 = @"^([0-9]){1}$";
+        const string matchSize_Dig_2 = @"^([0-9]){2}$";
+        const string matchSize_DigXDig_group = @"(?<![0-9])(?<dig1>[0-9]{1,2})x(?<dig2>[0-9]{1,2})(?![0-9])";
 
         /// <summary>
         /// Unanchored as well, so the real check on the whole string is float.TryParse below.
@@ -47,8 +48,8 @@ namespace InsetImageToCell
                         // 数値化
                         int n1 = 1;
                         int n2 = 1;
-                        // The group holds one or two digits, so parsing cannot fail; the fallback
-                        // to 1 is never reached. "12x3" yields (true, 12, 3).
+                        // The group holds one or two ASCII digits, so parsing cannot fail; the
+                        // fallback to 1 is never reached. "12x3" yields (true, 12, 3).
                         if (!Int32.TryParse(num_v, out n1))
                         {
                             n1 = 1;//1x1で設定する。

@@ -119,6 +119,7 @@ namespace InsertImageToCell.Tests
             _host.Run("select B2");
             _host.Run("type comboBox_selectSize 2x1");
             _host.Run("type comboBox_selectSize abc");
+            _host.Run("type comboBox_selectSize ３x３");
             _host.Run("type comboBox_selectMargin 10");
             _host.Run("type comboBox_selectMargin x");
             Assert.True(Choose("click buttonMatrix", 2));
