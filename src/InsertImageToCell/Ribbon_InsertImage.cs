@@ -58,15 +58,15 @@ namespace InsertImageToCell
                     List<string> _fileNames = GetFileNameList(dlg.FileNames);
                     // Remembers the folder of the first chosen file so the next dialog opens
                     // there. If none of the chosen files still exist, the list is empty, indexing
-                    // throws, and nothing is pasted.
+                    // throws, nothing is pasted and the error's message shows.
                     _curDir = Path.GetDirectoryName(_fileNames[0]);
                     PasteToElementInCell(_fileNames, "Matrix");
                 }
                 catch (Exception ex)
                 {
-                    // Any failure during the paste ends it without a message. Pictures added
+                    // Any failure during the paste ends it with its message. Pictures added
                     // before the failure remain.
-                    ex.ToString();
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -87,7 +87,7 @@ namespace InsertImageToCell
                 }
                 catch (Exception ex)
                 {
-                    ex.ToString();
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -291,7 +291,7 @@ namespace InsertImageToCell
                 }
                 catch (Exception ex)
                 {
-                    ex.ToString();
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
