@@ -91,7 +91,7 @@ namespace InsetImageToCell
         /// first guess, then up to two corrections on the dimension that still overflows by more
         /// than 0.01.
         /// </summary>
-        public static float ClacImageMagnification(Size matrixSize, Size imageSize)
+        public static float CalcImageMagnification(Size matrixSize, Size imageSize)
         {
             float mag1 = 1.0f;
 
@@ -209,7 +209,7 @@ namespace InsetImageToCell
             ElemData matrixElem = GetMatrixElemInfo(index_X, index_Y);
 
             // 要素格子に入る倍率を取得
-            float mag = ClacImageMagnification(new Size(matrixElem.Width, matrixElem.Height), imageSize);
+            float mag = CalcImageMagnification(new Size(matrixElem.Width, matrixElem.Height), imageSize);
 
             // 格子要素セルに収める画像の座標位置を求める。
             ElemData elem = CalcImagePos(matrixElem, imageSize, mag);
@@ -266,7 +266,7 @@ namespace InsetImageToCell
             }
 
             // 要素格子領域に入る倍率を取得
-            float mag = InnerCellInfo.ClacImageMagnification(new Size(marginCell.Width, marginCell.Height), imageSize);
+            float mag = InnerCellInfo.CalcImageMagnification(new Size(marginCell.Width, marginCell.Height), imageSize);
 
             // 格子要素セルに収める画像の座標位置を求める。
             ElemData imageInfo = InnerCellInfo.CalcImagePos(marginCell, imageSize, mag);
