@@ -104,7 +104,7 @@ namespace InsertImageToCell
             float cellLeftPos = (float)activeCell.Left;
             float cellTopPos = (float)activeCell.Top;
             float cellWidth = (float)activeCell.Width;
-            float cellHeghit = (float)activeCell.Height;
+            float cellHeight = (float)activeCell.Height;
 
             // MergeArea of a cell that is not merged is the cell itself, so this switch only
             // changes the target box when the active cell sits in a merged block. The whole merged
@@ -114,11 +114,11 @@ namespace InsertImageToCell
                 cellLeftPos = (float)activeCell.MergeArea.Left;
                 cellTopPos = (float)activeCell.MergeArea.Top;
                 cellWidth = (float)activeCell.MergeArea.Width;
-                cellHeghit = (float)activeCell.MergeArea.Height;
+                cellHeight = (float)activeCell.MergeArea.Height;
             }
 
             // Top-left position and size, in points, of the box the grid divides.
-            ElemData elemData = new ElemData(cellLeftPos, cellTopPos, cellWidth, cellHeghit);
+            ElemData elemData = new ElemData(cellLeftPos, cellTopPos, cellWidth, cellHeight);
 
             if (mode == "Matrix")
             {
@@ -318,9 +318,9 @@ namespace InsertImageToCell
                     float cellLeftPos = (float)targetCell.Left;
                     float cellTopPos = (float)targetCell.Top;
                     float cellWidth = (float)targetCell.Width;
-                    float cellHeghit = (float)targetCell.Height;
+                    float cellHeight = (float)targetCell.Height;
 
-                    ElemData cellElem = new ElemData(cellLeftPos, cellTopPos, cellWidth, cellHeghit);
+                    ElemData cellElem = new ElemData(cellLeftPos, cellTopPos, cellWidth, cellHeight);
 
                     // Index order matches the in-cell matrix: v_i + h_i * the vertical count. With
                     // 3x3, v_i = 2 and h_i = 1 give 5.
@@ -504,14 +504,14 @@ namespace InsertImageToCell
             Worksheet worksheet = Globals.ThisAddIn.Application.ActiveSheet;
             Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
             double cellWidth = activeCell.Width;
-            double cellHeghit = activeCell.Height;
+            double cellHeight = activeCell.Height;
 
             float cellLeftPos = (float)activeCell.Left;
             float cellTopPos = (float)activeCell.Top;
 
             worksheet.Shapes.AddPicture(fileName
                 , MsoTriState.msoCTrue, MsoTriState.msoCTrue,
-                cellLeftPos, cellTopPos, (float)(cellWidth), (float)(cellHeghit)).Placement = XlPlacement.xlMoveAndSize;
+                cellLeftPos, cellTopPos, (float)(cellWidth), (float)(cellHeight)).Placement = XlPlacement.xlMoveAndSize;
 
         }
 
@@ -522,9 +522,9 @@ namespace InsertImageToCell
             float cellLeftPos = (float)activeCell.Left;
             float cellTopPos = (float)activeCell.Top;
             float cellWidth = (float)activeCell.Width;
-            float cellHeghit = (float)activeCell.Height;
+            float cellHeight = (float)activeCell.Height;
 
-            ElemData elemData = new ElemData(cellLeftPos, cellTopPos, cellWidth, cellHeghit);
+            ElemData elemData = new ElemData(cellLeftPos, cellTopPos, cellWidth, cellHeight);
 
             int max_size = 3;
             if (_matrixSize_Vertical == _matrixSize_Horizontal)
@@ -584,8 +584,8 @@ namespace InsertImageToCell
             var firstWidth = activeCell.Width;
             var firstHeight = activeCell.Height;
 
-            var mergelWidth = activeCell.MergeArea.Width;
-            var mergelHeight = activeCell.MergeArea.Height;
+            var mergeWidth = activeCell.MergeArea.Width;
+            var mergeHeight = activeCell.MergeArea.Height;
 
             var mergeRowCount = activeCell.MergeArea.Rows.Count;
             var mergeColumnCount = activeCell.MergeArea.Columns.Count;
