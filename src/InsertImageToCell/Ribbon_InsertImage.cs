@@ -83,7 +83,7 @@ namespace InsertImageToCell
                     //選択された1つ目のファイルが保存されているパスを基にブックインスタンスを生成
                     List<string> _fileNames = GetFileNameList(dlg.FileNames);
                     _curDir = Path.GetDirectoryName(_fileNames[0]);
-                    PasteToElementInCell(_fileNames, "Daigonal");
+                    PasteToElementInCell(_fileNames, "Diagonal");
                 }
                 catch (Exception ex)
                 {
@@ -94,7 +94,7 @@ namespace InsertImageToCell
 
         /// <summary>
         /// Places the chosen images inside the active cell (or its merged block) as a grid
-        /// ("Matrix") or along the diagonal ("Daigonal"). Any other mode string does nothing. Each
+        /// ("Matrix") or along the diagonal ("Diagonal"). Any other mode string does nothing. Each
         /// image is fitted into its grid element with the current margin settings.
         /// </summary>
         private void PasteToElementInCell(List<string> fileNames, String mode)
@@ -165,7 +165,7 @@ namespace InsertImageToCell
                 }
 
             }
-            else if (mode == "Daigonal")
+            else if (mode == "Diagonal")
             {
                 // The diagonal layout needs a square grid, with one image per step along the
                 // diagonal. A non-square size stops the command with a message and nothing is
