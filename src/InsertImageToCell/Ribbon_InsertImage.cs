@@ -55,12 +55,12 @@ namespace InsertImageToCell
                 try
                 {
                     //選択された1つ目のファイルが保存されているパスを基にブックインスタンスを生成
-                    List<string> _fileNames = GetFileNameList(dlg.FileNames);
+                    List<string> fileNames = GetFileNameList(dlg.FileNames);
                     // Remembers the folder of the first chosen file so the next dialog opens
                     // there. If none of the chosen files still exist, the list is empty, indexing
                     // throws, nothing is pasted and the error's message shows.
-                    _curDir = Path.GetDirectoryName(_fileNames[0]);
-                    PasteToElementInCell(_fileNames, "Matrix");
+                    _curDir = Path.GetDirectoryName(fileNames[0]);
+                    PasteToElementInCell(fileNames, "Matrix");
                 }
                 catch (Exception ex)
                 {
@@ -81,9 +81,9 @@ namespace InsertImageToCell
                 try
                 {
                     //選択された1つ目のファイルが保存されているパスを基にブックインスタンスを生成
-                    List<string> _fileNames = GetFileNameList(dlg.FileNames);
-                    _curDir = Path.GetDirectoryName(_fileNames[0]);
-                    PasteToElementInCell(_fileNames, "Diagonal");
+                    List<string> fileNames = GetFileNameList(dlg.FileNames);
+                    _curDir = Path.GetDirectoryName(fileNames[0]);
+                    PasteToElementInCell(fileNames, "Diagonal");
                 }
                 catch (Exception ex)
                 {
@@ -285,9 +285,9 @@ namespace InsertImageToCell
                 try
                 {
                     //選択された1つ目のファイルが保存されているパスを基にブックインスタンスを生成
-                    List<string> _fileNames = GetFileNameList(dlg.FileNames);
-                    _curDir = Path.GetDirectoryName(_fileNames[0]);
-                    PasteToEachCell(_fileNames);
+                    List<string> fileNames = GetFileNameList(dlg.FileNames);
+                    _curDir = Path.GetDirectoryName(fileNames[0]);
+                    PasteToEachCell(fileNames);
                 }
                 catch (Exception ex)
                 {
