@@ -304,7 +304,7 @@ namespace InsertImageToCell
         {
             Worksheet worksheet = Globals.ThisAddIn.Application.ActiveSheet;
 
-            Range activeCell = (Range)Globals.ThisAddIn.Application.ActiveCell;
+            Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
             int columnIndex = activeCell.Column;
             int rowIndex = activeCell.Row;
 

@@ -100,19 +100,19 @@ namespace InsetImageToCell
             {
                 // A too-wide image is scaled by width first; a 200x100 image in a 100x100 slot
                 // gives 0.5.
-                mag1 = ((float)matrixSize.Width) / imageSize.Width;
+                mag1 = matrixSize.Width / imageSize.Width;
             }
             else if (imageSize.Width <= matrixSize.Width)
             {
                 if (imageSize.Height > matrixSize.Height)
                 {
-                    mag1 = ((float)matrixSize.Height) / imageSize.Height;
+                    mag1 = matrixSize.Height / imageSize.Height;
                 }
                 else if (imageSize.Height <= matrixSize.Height)
                 {
                     // When the image already fits, it is scaled up so its height fills the slot;
                     // the width check that follows catches the case where this makes it too wide.
-                    mag1 = ((float)matrixSize.Height) / imageSize.Height;
+                    mag1 = matrixSize.Height / imageSize.Height;
                 }
             }
             Size visibleImageSize1 = imageSize.GetMultipleSize(mag1);
