@@ -556,7 +556,6 @@ namespace InsertImageToCell
         private void button_MergeTest_Click(object sender, RibbonControlEventArgs e)
         {
             Worksheet worksheet = Globals.ThisAddIn.Application.ActiveSheet;
-            Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
 
             worksheet.Range["A1", "D1"].Merge();
         }
